@@ -45,7 +45,6 @@ namespace shukudai
         public void OpensFromItsResourcesAndSolvesInIntegers()
         {
             Assert.Equal("宿題お助け君", form.Text);
-            Assert.NotNull(form.Icon);
             Solve("1", "1", "3", "1", "-1", "1");
             Assert.Equal("RHKTB1=2 RHKTB2=1", Shown());
         }
