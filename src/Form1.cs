@@ -377,14 +377,15 @@ namespace shukudai
             int ByzX;
             int signX = 1;
             int signY = 1;
-            // Convert.ToInt32 throws on text that is not an integer, and no handler catches it
-            // here.
-            int a1 = Convert.ToInt32(this.RHTB1.Text);
-            int b1 = Convert.ToInt32(this.RHTB2.Text);
-            int a2 = Convert.ToInt32(this.RHTB4.Text);
-            int b2 = Convert.ToInt32(this.RHTB5.Text);
-            int c1 = Convert.ToInt32(this.RHTB3.Text);
-            int c2 = Convert.ToInt32(this.RHTB6.Text);
+            int a1, b1, a2, b2, c1, c2;
+            // A box that holds no integer leaves no answer shown.
+            if (!int.TryParse(this.RHTB1.Text, out a1) | !int.TryParse(this.RHTB2.Text, out b1)
+                | !int.TryParse(this.RHTB4.Text, out a2) | !int.TryParse(this.RHTB5.Text, out b2)
+                | !int.TryParse(this.RHTB3.Text, out c1) | !int.TryParse(this.RHTB6.Text, out c2))
+            {
+                invisible();
+                return;
+            }
             int tempo;
             int tempx;
             int tempy;
@@ -405,7 +406,7 @@ namespace shukudai
                 // The sign is taken from the product, then both parts are made absolute. This
                 // keeps every denominator positive, so a whole number arrives with denominator 1
                 // and the display shows it as an integer.
-                if (tempx * tempo < 0)
+                if ((long)tempx * tempo < 0)
                 {
                     signX = -1;
                 }
@@ -413,7 +414,7 @@ namespace shukudai
                 tempo = Math.Abs(tempo);
                 // This test must use the signed D, before D is made absolute below. tempo is a
                 // separate copy, so the x step leaves D untouched for y.
-                if (tempy * D < 0)
+                if ((long)tempy * D < 0)
                 {
                     signY = -1;
                 }
@@ -468,7 +469,7 @@ namespace shukudai
                     tempx = c1;
                     RHKTB1.Visible = true;
                     RHKTB1.Text = "不定";
-                    if (tempx * tempo < 0)
+                    if ((long)tempx * tempo < 0)
                     {
                         signY = -1;
                     }
@@ -483,7 +484,7 @@ namespace shukudai
                     tempx = c2;
                     RHKTB1.Visible = true;
                     RHKTB1.Text = "不定";
-                    if (tempx * tempo < 0)
+                    if ((long)tempx * tempo < 0)
                     {
                         signY = -1;
                     }
@@ -509,7 +510,7 @@ namespace shukudai
                 }
                 RHKTB2.Visible = true;
                 RHKTB2.Text = "不定";
-                if (tempx * tempo < 0)
+                if ((long)tempx * tempo < 0)
                 {
                     signX = -1;
                 }

@@ -106,9 +106,11 @@ namespace shukudai
         }
 
         [Fact]
-        public void ABoxThatIsNotAnIntegerThrows()
+        public void ABoxThatIsNotAnIntegerShowsNoAnswer()
         {
-            Assert.Throws<FormatException>(() => Solve("", "1", "3", "1", "-1", "1"));
+            Solve("1", "1", "3", "1", "-1", "1");
+            Solve("", "1", "3", "1", "-1", "1");
+            Assert.Equal("", Shown());
         }
     }
 }
