@@ -13,22 +13,21 @@ namespace shukudai
         }
 
         //Form はコンポーネントの一覧をクリーンアップするために dispose をオーバーライドします。
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool b)
+        protected override void Dispose(bool disposing)
         {
             // Child components are disposed only on an explicit Dispose, not when called from a
             // finalizer.
-            if (b)
+            if (disposing)
             {
                 DisposeComponents();
             }
-            base.Dispose(b);
+            base.Dispose(disposing);
         }
         private void DisposeComponents()
         {
             if (components != null)
             {
-                System.IDisposable IgnoreValue = components;
-                IgnoreValue.Dispose();
+                components.Dispose();
             }
         }
         private System.Windows.Forms.TextBox RHTB1;
