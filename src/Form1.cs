@@ -389,7 +389,7 @@ namespace shukudai
             int tempx;
             int tempy;
             int D;
-            int IgnoreReturnValue;
+            int gcd;
             // Cramer's rule: D is the main determinant, ByzX the x numerator and tempy the y
             // numerator. Example: x+y=3 and x-y=1 give D=-2, ByzX=-4 and tempy=-2, so x=2 and y=1.
             D = a1 * b2 - b1 * a2;
@@ -420,17 +420,17 @@ namespace shukudai
                 tempy = Math.Abs(tempy);
                 D = Math.Abs(D);
                 //squeeze
-                IgnoreReturnValue = GCD(tempx, tempo);
-                if (IgnoreReturnValue != 0)
+                gcd = GCD(tempx, tempo);
+                if (gcd != 0)
                 {
-                    tempx = tempx / IgnoreReturnValue;
-                    tempo = tempo / IgnoreReturnValue;
+                    tempx = tempx / gcd;
+                    tempo = tempo / gcd;
                 }
-                IgnoreReturnValue = GCD(tempy, D);
-                if (IgnoreReturnValue != 0)
+                gcd = GCD(tempy, D);
+                if (gcd != 0)
                 {
-                    tempy = tempy / IgnoreReturnValue;
-                    D = D / IgnoreReturnValue;
+                    tempy = tempy / gcd;
+                    D = D / gcd;
                 }
                 //writing
                 hyoujix(tempx * signX, tempo);
@@ -474,8 +474,8 @@ namespace shukudai
                     }
                     tempx = Math.Abs(tempx);
                     tempo = Math.Abs(tempo);
-                    IgnoreReturnValue = GCD(tempx, tempo);
-                    hyoujiy(tempx / IgnoreReturnValue * signY, tempo / IgnoreReturnValue);
+                    gcd = GCD(tempx, tempo);
+                    hyoujiy(tempx / gcd * signY, tempo / gcd);
                 }
                 else //2だけ存在
                 {
@@ -489,8 +489,8 @@ namespace shukudai
                     }
                     tempx = Math.Abs(tempx);
                     tempo = Math.Abs(tempo);
-                    IgnoreReturnValue = GCD(tempx, tempo);
-                    hyoujiy(tempx / IgnoreReturnValue * signY, tempo / IgnoreReturnValue);
+                    gcd = GCD(tempx, tempo);
+                    hyoujiy(tempx / gcd * signY, tempo / gcd);
                 }
             }
             else if (b1 == 0 & b2 == 0) //y消える
@@ -517,8 +517,8 @@ namespace shukudai
                 tempo = Math.Abs(tempo);
                 // The arguments are in the opposite order from the other calls. GCD gives the same
                 // result either way, since a first loop pass just swaps them.
-                IgnoreReturnValue = GCD(tempo, tempx);
-                hyoujix(tempx / IgnoreReturnValue * signX, tempo / IgnoreReturnValue);
+                gcd = GCD(tempo, tempx);
+                hyoujix(tempx / gcd * signX, tempo / gcd);
             }
             else
             {
