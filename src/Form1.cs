@@ -373,7 +373,7 @@ namespace shukudai
         //まず1<->2の方程式でcramer
         private void button1_Click(object sender, EventArgs e)
         {
-            int ByzX;
+            int Dx;
             int signX = 1;
             int signY = 1;
             int a1, b1, a2, b2, c1, c2;
@@ -390,17 +390,17 @@ namespace shukudai
             int tempy;
             int D;
             int gcd;
-            // Cramer's rule: D is the main determinant, ByzX the x numerator and tempy the y
-            // numerator. Example: x+y=3 and x-y=1 give D=-2, ByzX=-4 and tempy=-2, so x=2 and y=1.
+            // Cramer's rule: D is the main determinant, Dx the x numerator and tempy the y
+            // numerator. Example: x+y=3 and x-y=1 give D=-2, Dx=-4 and tempy=-2, so x=2 and y=1.
             D = a1 * b2 - b1 * a2;
-            ByzX = c1 * b2 - b1 * c2;
+            Dx = c1 * b2 - b1 * c2;
             tempy = a1 * c2 - a2 * c1;
             // All result boxes are hidden first, so output from an earlier click cannot remain
             // beside the new answer.
             invisible();
             if (D != 0)
             {
-                tempx = ByzX;
+                tempx = Dx;
                 tempo = D;
                 // The sign is taken from the product, then both parts are made absolute. This
                 // keeps every denominator positive, so a whole number arrives with denominator 1
@@ -436,7 +436,7 @@ namespace shukudai
                 hyoujix(tempx * signX, tempo);
                 hyoujiy(tempy * signY, D);
             }
-            else if (ByzX != 0 | tempy != 0)
+            else if (Dx != 0 | tempy != 0)
             {
                 RHKTB1.Visible = true;
                 RHKTB1.Text = "解なし";
